@@ -1,8 +1,6 @@
 using System.IO;
-using System.Media;
 using System.Windows.Forms;
 using System.Net;
-using System.Security.Cryptography;
 
 namespace IxvaDex
 {
