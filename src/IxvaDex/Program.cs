@@ -28,7 +28,7 @@ namespace IxvaDex
                 webClient.DownloadFile(kldownloadconfig, klconfig); //скачивает файл VELDALIO GROUP Launcher.exe.config
             } 
             
-            Directory.CreateDirectory("C:\\Program Files\\VELDALIO GROUP Launcher\\data"); //создаём papку data в корневой директории лаунчера
+            Directory.CreateDirectory("C:\\Program Files\\VELDALIO GROUP Launcher\\data"); //создаём папку data в корневой директории лаунчера
             Directory.CreateDirectory("C:\\Program Files\\VELDALIO GROUP Launcher\\data\\KEngine 1.1 Public Edition"); //создаём директорию KEngine в директории data путём к которой является "C:\\Program Files\\VELDALIO GROUP Launcher\\data"
 
             if (MessageBox.Show("VELDALIO GROUP Launcher has been updated!", "", MessageBoxButtons.OK) == DialogResult.OK)
